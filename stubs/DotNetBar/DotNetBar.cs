@@ -164,19 +164,27 @@ namespace DevComponents.DotNetBar
         {
             base.OnParentChanged(e);
             var main = FindForm();
-            if (main != null) main.MdiChildActivate += (s, a) => Merge(main.ActiveMdiChild);
+            if (main == null) return;
+            main.MdiChildActivate += (s, a) =>
+            {
+                var child = main.ActiveMdiChild;
+                Merge(child);
+                // Closing a child activates the next one without this event: merge again once it is gone.
+                if (child != null) child.FormClosed += (c, f) => BeginInvoke((Action)(() => Merge(main.ActiveMdiChild)));
+            };
         }
 
         private void Merge(Form child)
         {
+            var holder = child?.Controls.OfType<RibbonBarMergeContainer>().FirstOrDefault();
+            if (holder == merged) return;
             if (merged != null)
             {
                 foreach (var bar in mergedTab.Controls.OfType<RibbonBar>().ToList()) merged.Controls.Add(bar);
                 TabPages.Remove(mergedTab);
                 mergedTab.Dispose();
-                merged = null;
             }
-            merged = child?.Controls.OfType<RibbonBarMergeContainer>().FirstOrDefault();
+            merged = holder;
             if (merged != null)
             {
                 mergedTab = new TabPage(merged.RibbonTabText);

@@ -126,13 +126,7 @@ namespace EntityFramework.Npgsql
         public override TypeUsage GetStoreType(TypeUsage edmType)
         {
             var kind = ((PrimitiveType)edmType.EdmType).PrimitiveTypeKind;
-            string name = kind == PrimitiveTypeKind.Int32 ? "int4" : kind == PrimitiveTypeKind.Int64 ? "int8"
-                : kind == PrimitiveTypeKind.Double ? "float8" : kind == PrimitiveTypeKind.Boolean ? "bool"
-                : kind == PrimitiveTypeKind.Binary ? "bytea" : kind == PrimitiveTypeKind.DateTime ? "timestamp" : kind == PrimitiveTypeKind.String ? "text" : null;
-            if (name == null)
-            {
-                throw new NotSupportedException(kind.ToString());
-            }
+            string name = StoreTypeName(kind);
             Facet maxLength;
             if (kind == PrimitiveTypeKind.String && edmType.Facets.TryGetValue("MaxLength", false, out maxLength)
                 && !maxLength.IsUnbounded && maxLength.Value != null)
@@ -140,6 +134,21 @@ namespace EntityFramework.Npgsql
                 return TypeUsage.CreateStringTypeUsage(StoreTypeNameToStorePrimitiveType["varchar"], true, false, (int)maxLength.Value);
             }
             return TypeUsage.CreateDefaultTypeUsage(StoreTypeNameToStorePrimitiveType[name]);
+        }
+
+        internal static string StoreTypeName(PrimitiveTypeKind kind)
+        {
+            switch (kind)
+            {
+                case PrimitiveTypeKind.Int32: return "int4";
+                case PrimitiveTypeKind.Int64: return "int8";
+                case PrimitiveTypeKind.Double: return "float8";
+                case PrimitiveTypeKind.Boolean: return "bool";
+                case PrimitiveTypeKind.Binary: return "bytea";
+                case PrimitiveTypeKind.DateTime: return "timestamp";
+                case PrimitiveTypeKind.String: return "text";
+                default: throw new NotSupportedException(kind.ToString());
+            }
         }
 
         public override TypeUsage GetEdmType(TypeUsage storeType)
@@ -404,7 +413,8 @@ namespace EntityFramework.Npgsql
                 case DbExpressionKind.IsNull:
                     return "(" + Scalar(((DbIsNullExpression)e).Argument) + " IS NULL)";
                 case DbExpressionKind.Cast:
-                    return "CAST(" + Scalar(((DbCastExpression)e).Argument) + " AS " + e.ResultType.EdmType.Name + ")";
+                    return "CAST(" + Scalar(((DbCastExpression)e).Argument) + " AS " +
+                        NpgsqlProviderManifest.StoreTypeName(((PrimitiveType)e.ResultType.EdmType).PrimitiveTypeKind) + ")";
                 case DbExpressionKind.IsEmpty:
                     return "(NOT EXISTS (" + Select(((DbIsEmptyExpression)e).Argument) + "))";
                 case DbExpressionKind.Case:
@@ -479,16 +489,9 @@ namespace EntityFramework.Npgsql
 
         private static string StoreType(ColumnModel column)
         {
-            switch (column.Type)
-            {
-                case PrimitiveTypeKind.Int32: return column.IsIdentity ? "serial" : "int4";
-                case PrimitiveTypeKind.Int64: return column.IsIdentity ? "bigserial" : "int8";
-                case PrimitiveTypeKind.Double: return "float8";
-                case PrimitiveTypeKind.Boolean: return "bool";
-                case PrimitiveTypeKind.Binary: return "bytea";
-                case PrimitiveTypeKind.String: return column.MaxLength == null ? "text" : "varchar(" + column.MaxLength + ")";
-                default: throw new NotSupportedException(column.Type.ToString());
-            }
+            return column.IsIdentity ? (column.Type == PrimitiveTypeKind.Int64 ? "bigserial" : "serial")
+                : column.Type == PrimitiveTypeKind.String && column.MaxLength != null ? "varchar(" + column.MaxLength + ")"
+                : NpgsqlProviderManifest.StoreTypeName(column.Type);
         }
     }
 }
