@@ -46,7 +46,7 @@ namespace EntityFramework.Npgsql
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
         {
             var command = new NpgsqlCommand();
-            command.CommandText = new SqlGenerator(command, false).Generate(commandTree);
+            command.CommandText = new SqlGenerator(command).Generate(commandTree);
             foreach (var parameter in commandTree.Parameters)
             {
                 command.Parameters.Add(new NpgsqlParameter(parameter.Key, DbTypeOf(parameter.Value)));
@@ -179,14 +179,12 @@ namespace EntityFramework.Npgsql
     /// </summary>
     internal sealed class SqlGenerator
     {
-        private readonly DbCommand command;
-        private readonly bool literals;
+        private readonly DbCommand command; // null for a migration statement: constants become literals
         private readonly Dictionary<string, string> aliases = new Dictionary<string, string>();
 
-        public SqlGenerator(DbCommand command, bool literals)
+        public SqlGenerator(DbCommand command)
         {
             this.command = command;
-            this.literals = literals;
         }
 
         public static string Quote(string name)
@@ -427,7 +425,7 @@ namespace EntityFramework.Npgsql
 
         private string Constant(object value)
         {
-            if (literals)
+            if (command == null)
             {
                 var bytes = value as byte[];
                 return bytes != null ? "decode('" + BitConverter.ToString(bytes).Replace("-", "") + "', 'hex')"
@@ -471,7 +469,7 @@ namespace EntityFramework.Npgsql
                 }
                 else if (history != null)
                 {
-                    statements.AddRange(history.CommandTrees.Select(t => new SqlGenerator(null, true).Generate(t)));
+                    statements.AddRange(history.CommandTrees.Select(t => new SqlGenerator(null).Generate(t)));
                 }
                 else
                 {
