@@ -169,9 +169,16 @@ namespace DevComponents.DotNetBar
             {
                 var child = main.ActiveMdiChild;
                 Merge(child);
-                // Closing a child activates the next one without this event: merge again once it is gone.
-                if (child != null) child.FormClosed += (c, f) => BeginInvoke((Action)(() => Merge(main.ActiveMdiChild)));
+                if (child == null) return;
+                child.FormClosed -= ChildClosed; // once per child, however often it is activated
+                child.FormClosed += ChildClosed;
             };
+        }
+
+        // Closing a child activates the next one without MdiChildActivate: merge again once it is gone.
+        private void ChildClosed(object sender, FormClosedEventArgs e)
+        {
+            BeginInvoke((Action)(() => Merge(FindForm().ActiveMdiChild)));
         }
 
         private void Merge(Form child)
