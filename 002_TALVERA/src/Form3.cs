@@ -18,8 +18,8 @@ namespace TALVERA
         }
 
         /// <summary>
-        /// Lists the favourites with their company name and latest price. Like Form6, the inner
-        /// joins leave out a favourite whose company has no Stocks or StockDetails row.
+        /// Lists the favourites with their company name and latest price. The inner joins leave
+        /// out a favourite whose company has no Stocks or StockDetails row.
         /// </summary>
         public void FillData()
         {

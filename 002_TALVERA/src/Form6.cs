@@ -52,10 +52,8 @@ namespace TALVERA
         private void FillData()
         {
             // Only plans marked for sale. Profit = quantity × (sell − purchase), e.g. 10 × 4 − 10
-            // × 5 = −10. The inner join drops plans without a StockDetails row and repeats a plan
-            // once per matching row.
+            // × 5 = −10.
             var source = from c in this.dbclient.Plans
-                         join c1 in this.dbclient.StockDetails on c.CompanyId equals c1.CompanyID
                          where c.IsSell == true
                          select new { PlanId = c.Id, c.CompanyId, LastPrice = c.PurchasePrice, c.Quantity, c.SellPrice, Profit = c.Quantity * c.SellPrice - c.Quantity * c.PurchasePrice };
             // Adds the company name. Plans whose company has no Stocks row are left out.

@@ -73,7 +73,7 @@ namespace Talvera.Tests
                 foreach (var id in new[] { "AAPL", "MSFT" })
                 {
                     db.Stocks.Add(new Stocks { CompanyID = id, CompanyName = id + " Inc." });
-                    db.StockDetails.Add(new StockDetails { CompanyID = id });
+                    db.StockDetails.Add(new StockDetails { CompanyID = "AAPL" }); // two quote rows for AAPL, none for MSFT
                 }
                 db.Plans.Add(new Plans { CompanyId = "AAPL", Quantity = 10, PurchasePrice = 5, SellPrice = 4, IsSell = true });
                 db.Plans.Add(new Plans { CompanyId = "MSFT", Quantity = 3, PurchasePrice = 7, SellPrice = 7, IsSell = true });
