@@ -35,8 +35,8 @@ namespace ZALVETIA.Stocks
                     List<IndustryData> industries = sectorData.Industries;
                     int numIndustries = industries.Count();
 
-                    // Any error while downloading or storing industries is swallowed, so the loop
-                    // moves on to the next sector and the caller is never told.
+                    // A failed industry download, or any error while storing its companies, ends the
+                    // import with an exception that names the sector.
                     try
                     {
                         IndustryResponse industryResponse = md.DownloadIndustries(industries);
@@ -74,10 +74,14 @@ namespace ZALVETIA.Stocks
                                 
                             }
                         }
+                        else
+                        {
+                            throw new InvalidOperationException("The industry download failed.");
+                        }
                     }
                     catch (Exception ex)
                     {
-                        
+                        throw new InvalidOperationException("The companies of sector " + sectorName + " could not be stored.", ex);
                     }
                     
                 }

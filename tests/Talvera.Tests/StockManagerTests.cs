@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using MaasOne.Finance.YahooFinance;
 using Xunit;
@@ -25,7 +27,7 @@ namespace Talvera.Tests
         }
 
         [Fact]
-        public void GetCompaniesStoresTheSectorsCompaniesOnce()
+        public void GetCompaniesStoresTheSectorsCompaniesOnceAndReportsAFailedIndustryDownload()
         {
             TestDatabase.Fresh();
             new StockManager().GetCompanies(Sector.Technology);
@@ -36,6 +38,17 @@ namespace Talvera.Tests
                 Assert.Equal(new[] { "AAPL", "MSFT" }, stocks.Select(s => s.CompanyID));
                 Assert.Equal("Microsoft Corporation", stocks[1].CompanyName);
                 Assert.All(stocks, s => Assert.Equal("Technology", s.Sector));
+            }
+            string companies = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MarketData", "companies.txt");
+            File.Move(companies, companies + ".away");
+            try
+            {
+                var error = Assert.Throws<InvalidOperationException>(() => new StockManager().GetCompanies(Sector.Financial));
+                Assert.Contains("Financial", error.Message);
+            }
+            finally
+            {
+                File.Move(companies + ".away", companies);
             }
         }
 
