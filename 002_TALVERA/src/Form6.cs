@@ -97,6 +97,10 @@ namespace TALVERA
             {
                 this.components.Dispose();
             }
+            if (disposing)
+            {
+                this.dbclient.Dispose();
+            }
             base.Dispose(disposing);
         }
 

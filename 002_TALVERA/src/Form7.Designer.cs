@@ -17,6 +17,10 @@ namespace TALVERA
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                dbclient.Dispose();
+            }
             base.Dispose(disposing);
         }
 
