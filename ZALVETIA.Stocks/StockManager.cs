@@ -17,23 +17,18 @@ namespace ZALVETIA.Stocks
     {
         private StocksDB DB = new StocksDB();
 
-        public void GetCompanies(Sector _Sector)
+        public void GetCompanies(Sector sector)
         {
-            
-            IEnumerable<Sector> _Sectors = new [] {_Sector};
-            
             MarketDownload md = new MarketDownload();
-            SectorResponse sectorResponse = md.DownloadSectors(_Sectors);
+            SectorResponse sectorResponse = md.DownloadSectors(new[] { sector });
             if (sectorResponse.Connection.State == MaasOne.Base.ConnectionState.Success)
             {
 
                 foreach (SectorData sectorData in sectorResponse.Result.Items)
                 {
-                    Sector sector = sectorData.ID;
                     string sectorName = sectorData.Name;
 
                     List<IndustryData> industries = sectorData.Industries;
-                    int numIndustries = industries.Count();
 
                     // A failed industry download, or any error while storing its companies, ends the
                     // import with an exception that names the sector.
@@ -44,11 +39,7 @@ namespace ZALVETIA.Stocks
                         {
                             foreach (IndustryData industryData in industryResponse.Result.Items)
                             {
-                                Int32 industryId = (int)industryData.ID;
-                                string industryName = industryData.Name;
-
                                 List<CompanyInfoData> companies = industryData.Companies;
-                                int numCompanies = companies.Count;
 
                                 foreach (CompanyInfoData company in companies)
                                 {
@@ -61,7 +52,7 @@ namespace ZALVETIA.Stocks
                                     {
                                         // Sector is stored from the requested sector, not from the
                                         // downloaded sectorData.ID.
-                                        var stock = new ZALVETIA.Stocks.Model.Stocks() { CompanyID = company.ID, CompanyName = company.Name, Sector = _Sector.ToString() };
+                                        var stock = new ZALVETIA.Stocks.Model.Stocks() { CompanyID = company.ID, CompanyName = company.Name, Sector = sector.ToString() };
 
                                         DB.Stocks.Add(stock);
                                         // Saving per company means a failure partway through keeps
@@ -112,7 +103,7 @@ namespace ZALVETIA.Stocks
                     data.TradePrice = quotesData.LastTradePriceOnly;
                     // CompanyId always takes the first requested symbol, so with several ids it
                     // can name a different stock than the quote returned.
-                    data.CompanyId = ids[0].ToString();
+                    data.CompanyId = ids[0];
                     data.Name = quotesData.Name;
                     // Convert.ToInt32 gives 0 for a null volume and throws if the value cannot be
                     // read as an Int32.
@@ -149,15 +140,15 @@ namespace ZALVETIA.Stocks
 
                     // An empty year high or low is replaced by "0.0" so double.Parse yields 0
                     // instead of throwing; a null value also converts to "" and gets 0.
-                    Object fiveW = quotesData.Values(QuoteProperty.YearHigh);
-                    if (Convert.ToString(fiveW) == "")
+                    Object yearHigh = quotesData.Values(QuoteProperty.YearHigh);
+                    if (Convert.ToString(yearHigh) == "")
                     {
-                        fiveW = "0.0";
+                        yearHigh = "0.0";
                     }
-                    Object fiveLow = quotesData.Values(QuoteProperty.YearLow);
-                    if (Convert.ToString(fiveLow) == "")
+                    Object yearLow = quotesData.Values(QuoteProperty.YearLow);
+                    if (Convert.ToString(yearLow) == "")
                     {
-                        fiveLow = "0.0";
+                        yearLow = "0.0";
                     }
                     if (d != null)
                     {
@@ -166,8 +157,8 @@ namespace ZALVETIA.Stocks
                         d.LastTradePrice = quotesData.LastTradePriceOnly;
                         // double.Parse uses the current culture, so a value like "12.5" depends on
                         // the decimal separator in effect.
-                        d.MaxYearPrice = double.Parse(fiveW.ToString());
-                        d.MinYearPrice = double.Parse(fiveLow.ToString());
+                        d.MaxYearPrice = double.Parse(yearHigh.ToString());
+                        d.MinYearPrice = double.Parse(yearLow.ToString());
 
                         // MyDate holds local time as a culture-formatted string, so rows written
                         // under different cultures may not sort or parse alike.
@@ -180,8 +171,8 @@ namespace ZALVETIA.Stocks
                     else
                     {
                         var details = new StockDetails() { CompanyID = quotesData.ID, LastTradePrice = quotesData.LastTradePriceOnly, LastTradeDate = Convert.ToString(quotesData.LastTradeDate), 
-                            PreviousClose = quotesData.PreviewClose, MaxYearPrice = double.Parse(fiveW.ToString()), 
-                            MinYearPrice = double.Parse(fiveLow.ToString()), MyDate = DateTime.Now.ToString() };
+                            PreviousClose = quotesData.PreviewClose, MaxYearPrice = double.Parse(yearHigh.ToString()), 
+                            MinYearPrice = double.Parse(yearLow.ToString()), MyDate = DateTime.Now.ToString() };
 
                         DB.StockDetails.Add(details);
                         DB.SaveChanges();
