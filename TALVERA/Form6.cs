@@ -55,13 +55,13 @@ namespace TALVERA
             // × 5 = −10.
             var source = from c in this.dbclient.Plans
                          where c.IsSell == true
-                         select new { PlanId = c.Id, c.CompanyId, LastPrice = c.PurchasePrice, c.Quantity, c.SellPrice, Profit = c.Quantity * c.SellPrice - c.Quantity * c.PurchasePrice };
+                         select new { PlanId = c.Id, c.CompanyId, c.PurchasePrice, c.Quantity, c.SellPrice, Profit = c.Quantity * c.SellPrice - c.Quantity * c.PurchasePrice };
             // Adds the company name. Plans whose company has no Stocks row are left out.
-            var v = from a in source
+            var plans = from a in source
                     join o in this.dbclient.Stocks on a.CompanyId equals o.CompanyID
-                    select new { a.PlanId, a.CompanyId, Name = o.CompanyName, PurchasePrice = a.LastPrice, a.Quantity, a.SellPrice, a.Profit };
+                    select new { a.PlanId, a.CompanyId, Name = o.CompanyName, a.PurchasePrice, a.Quantity, a.SellPrice, a.Profit };
             // ToList runs the query here, so the grid holds a snapshot until the next refresh.
-            this.superGridControl1.PrimaryGrid.DataSource = v.ToList();
+            this.superGridControl1.PrimaryGrid.DataSource = plans.ToList();
         }
 
         private void superGridControl1_GetCellStyle(object sender, GridGetCellStyleEventArgs e)
@@ -74,19 +74,17 @@ namespace TALVERA
                 // A profit of exactly zero, or a null value (converted to 0.0), shows green.
                 if (Convert.ToDouble(e.GridCell.Value) < 0.0)
                 {
-                    CellVisualStyle style = new CellVisualStyle
+                    e.Style = new CellVisualStyle
                     {
                         TextColor = Color.Red
                     };
-                    e.Style = style;
                 }
                 else
                 {
-                    CellVisualStyle style2 = new CellVisualStyle
+                    e.Style = new CellVisualStyle
                     {
                         TextColor = Color.Green
                     };
-                    e.Style = style2;
                 }
             }
         }
@@ -141,17 +139,17 @@ namespace TALVERA
             this.superTabControl1.ReorderTabsEnabled = true;
             this.superTabControl1.SelectedTabFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
             this.superTabControl1.SelectedTabIndex = 0;
-            this.superTabControl1.Size = new Size(0x2b9, 0x18e);
-            this.superTabControl1.TabFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xa1);
+            this.superTabControl1.Size = new Size(697, 398);
+            this.superTabControl1.TabFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 161);
             this.superTabControl1.TabIndex = 3;
             this.superTabControl1.Tabs.AddRange(new BaseItem[] { this.superTabItem1, this.superTabItem2 });
             this.superTabControl1.TabsVisible = false;
             this.superTabControl1.Text = "superTabControl1";
             this.superTabControlPanel1.Controls.Add(this.superGridControl1);
             this.superTabControlPanel1.Dock = DockStyle.Fill;
-            this.superTabControlPanel1.Location = new Point(0, 0x19);
+            this.superTabControlPanel1.Location = new Point(0, 25);
             this.superTabControlPanel1.Name = "superTabControlPanel1";
-            this.superTabControlPanel1.Size = new Size(0x2b9, 0x175);
+            this.superTabControlPanel1.Size = new Size(697, 373);
             this.superTabControlPanel1.TabIndex = 1;
             this.superTabControlPanel1.TabItem = this.superTabItem1;
             this.superGridControl1.Dock = DockStyle.Fill;
@@ -167,7 +165,7 @@ namespace TALVERA
             this.superGridControl1.PrimaryGrid.Filter.Visible = true;
             this.superGridControl1.PrimaryGrid.FilterMatchType = FilterMatchType.RegularExpressions;
             this.superGridControl1.PrimaryGrid.GroupByRow.Visible = true;
-            this.superGridControl1.Size = new Size(0x2b9, 0x175);
+            this.superGridControl1.Size = new Size(697, 373);
             this.superGridControl1.TabIndex = 0;
             this.superGridControl1.Text = "superGridControl1";
             this.superGridControl1.GetCellStyle += new EventHandler<GridGetCellStyleEventArgs>(this.superGridControl1_GetCellStyle);
@@ -186,55 +184,55 @@ namespace TALVERA
             this.superTabControlPanel2.Dock = DockStyle.Fill;
             this.superTabControlPanel2.Location = new Point(0, 0);
             this.superTabControlPanel2.Name = "superTabControlPanel2";
-            this.superTabControlPanel2.Size = new Size(0x2b9, 0x18e);
+            this.superTabControlPanel2.Size = new Size(697, 398);
             this.superTabControlPanel2.TabIndex = 0;
             this.superTabControlPanel2.TabItem = this.superTabItem2;
             this.EmailTextBox.Border.Class = "TextBoxBorder";
             this.EmailTextBox.Border.CornerType = eCornerType.Square;
-            this.EmailTextBox.Location = new Point(0xb8, 0xf6);
+            this.EmailTextBox.Location = new Point(184, 246);
             this.EmailTextBox.Name = "EmailTextBox";
-            this.EmailTextBox.Size = new Size(0xa1, 20);
+            this.EmailTextBox.Size = new Size(161, 20);
             this.EmailTextBox.TabIndex = 7;
             this.MobileTextBox.Border.Class = "TextBoxBorder";
             this.MobileTextBox.Border.CornerType = eCornerType.Square;
-            this.MobileTextBox.Location = new Point(0xb8, 0xb6);
+            this.MobileTextBox.Location = new Point(184, 182);
             this.MobileTextBox.Name = "MobileTextBox";
-            this.MobileTextBox.Size = new Size(0xa1, 20);
+            this.MobileTextBox.Size = new Size(161, 20);
             this.MobileTextBox.TabIndex = 6;
             this.PhoneTextBox.Border.Class = "TextBoxBorder";
             this.PhoneTextBox.Border.CornerType = eCornerType.Square;
-            this.PhoneTextBox.Location = new Point(0xb8, 0x71);
+            this.PhoneTextBox.Location = new Point(184, 113);
             this.PhoneTextBox.Name = "PhoneTextBox";
-            this.PhoneTextBox.Size = new Size(0xa1, 20);
+            this.PhoneTextBox.Size = new Size(161, 20);
             this.PhoneTextBox.TabIndex = 5;
             this.NameTextBox.Border.Class = "TextBoxBorder";
             this.NameTextBox.Border.CornerType = eCornerType.Square;
-            this.NameTextBox.Location = new Point(0xb8, 0x35);
+            this.NameTextBox.Location = new Point(184, 53);
             this.NameTextBox.Name = "NameTextBox";
-            this.NameTextBox.Size = new Size(0xa1, 20);
+            this.NameTextBox.Size = new Size(161, 20);
             this.NameTextBox.TabIndex = 4;
             this.labelX4.BackgroundStyle.CornerType = eCornerType.Square;
-            this.labelX4.Location = new Point(50, 0xf6);
+            this.labelX4.Location = new Point(50, 246);
             this.labelX4.Name = "labelX4";
-            this.labelX4.Size = new Size(0x4b, 0x17);
+            this.labelX4.Size = new Size(75, 23);
             this.labelX4.TabIndex = 3;
             this.labelX4.Text = "Email";
             this.labelX3.BackgroundStyle.CornerType = eCornerType.Square;
-            this.labelX3.Location = new Point(50, 0xb3);
+            this.labelX3.Location = new Point(50, 179);
             this.labelX3.Name = "labelX3";
-            this.labelX3.Size = new Size(0x4b, 0x17);
+            this.labelX3.Size = new Size(75, 23);
             this.labelX3.TabIndex = 2;
             this.labelX3.Text = "Mobile";
             this.labelX2.BackgroundStyle.CornerType = eCornerType.Square;
-            this.labelX2.Location = new Point(50, 0x71);
+            this.labelX2.Location = new Point(50, 113);
             this.labelX2.Name = "labelX2";
-            this.labelX2.Size = new Size(0x4b, 0x17);
+            this.labelX2.Size = new Size(75, 23);
             this.labelX2.TabIndex = 1;
             this.labelX2.Text = "Phone";
             this.labelX1.BackgroundStyle.CornerType = eCornerType.Square;
-            this.labelX1.Location = new Point(50, 0x35);
+            this.labelX1.Location = new Point(50, 53);
             this.labelX1.Name = "labelX1";
-            this.labelX1.Size = new Size(0x4b, 0x17);
+            this.labelX1.Size = new Size(75, 23);
             this.labelX1.TabIndex = 0;
             this.labelX1.Text = "Name";
             this.superTabItem2.AttachedControl = this.superTabControlPanel2;
@@ -243,14 +241,14 @@ namespace TALVERA
             this.superTabItem2.Text = "superTabItem2";
             this.ribbonBarMergeContainer1.ColorSchemeStyle = eDotNetBarStyle.StyleManagerControlled;
             this.ribbonBarMergeContainer1.Controls.Add(this.ribbonBar1);
-            this.ribbonBarMergeContainer1.Location = new Point(0x3d, 12);
+            this.ribbonBarMergeContainer1.Location = new Point(61, 12);
             this.ribbonBarMergeContainer1.Name = "ribbonBarMergeContainer1";
             this.ribbonBarMergeContainer1.RibbonTabText = "Plan Results";
-            this.ribbonBarMergeContainer1.Size = new Size(0x27d, 100);
+            this.ribbonBarMergeContainer1.Size = new Size(637, 100);
             this.ribbonBarMergeContainer1.Style.CornerType = eCornerType.Square;
             this.ribbonBarMergeContainer1.StyleMouseDown.CornerType = eCornerType.Square;
             this.ribbonBarMergeContainer1.StyleMouseOver.CornerType = eCornerType.Square;
-            this.ribbonBarMergeContainer1.TabIndex = 0x13;
+            this.ribbonBarMergeContainer1.TabIndex = 19;
             this.ribbonBarMergeContainer1.Visible = false;
             this.ribbonBar1.AutoOverflowEnabled = true;
             this.ribbonBar1.BackgroundMouseOverStyle.CornerType = eCornerType.Square;
@@ -261,7 +259,7 @@ namespace TALVERA
             this.ribbonBar1.LicenseKey = "YOUR-LICENSE-KEY";
             this.ribbonBar1.Location = new Point(0, 0);
             this.ribbonBar1.Name = "ribbonBar1";
-            this.ribbonBar1.Size = new Size(0x171, 100);
+            this.ribbonBar1.Size = new Size(369, 100);
             this.ribbonBar1.Style = eDotNetBarStyle.StyleManagerControlled;
             this.ribbonBar1.TabIndex = 0;
             this.ribbonBar1.Text = "Options";
@@ -275,7 +273,7 @@ namespace TALVERA
             this.buttonItem1.Click += new EventHandler(this.buttonItem1_Click);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x2b9, 0x18e);
+            base.ClientSize = new Size(697, 398);
             base.Controls.Add(this.superTabControl1);
             base.Controls.Add(this.ribbonBarMergeContainer1);
             this.DoubleBuffered = true;
