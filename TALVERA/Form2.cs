@@ -48,11 +48,11 @@ namespace TALVERA
 			// loop below does not keep a query open while GetData runs.
 			StocksDB cs = new StocksDB();
 			// This list holds every stored company, not only this sector's.
-			var db = cs.Stocks.ToList();
+			var stocks = cs.Stocks.ToList();
 			labelX2.Text = "Start Update prices for sector Basic Material";
 			this.Update();
 			circularProgress1.Value = 2; 
-			foreach (var st in db)
+			foreach (var st in stocks)
 			{
 				labelX2.Text = "Update data for " + st.CompanyName;
 				this.Update();
@@ -67,11 +67,11 @@ namespace TALVERA
 			circularProgress1.Value = 3; 
 			s.GetCompanies(Sector.Consumer_Goods);
 			cs = new StocksDB();
-			db = cs.Stocks.ToList();
+			stocks = cs.Stocks.ToList();
 			labelX2.Text = "Start Update prices for sector Consumer_Goods";
 			this.Update();
 			circularProgress1.Value = 4; 
-			foreach (var st in db)
+			foreach (var st in stocks)
 			{
 				labelX2.Text = "Update data for " + st.CompanyName;
 				this.Update();
@@ -85,11 +85,11 @@ namespace TALVERA
 			s.GetCompanies(Sector.Financial);
 			circularProgress1.Value = 6; 
 			cs = new StocksDB();
-			db = cs.Stocks.ToList();
+			stocks = cs.Stocks.ToList();
 			labelX2.Text = "Start Update prices for sector Financial";
 			this.Update();
 			circularProgress1.Value = 7; 
-			foreach (var st in db)
+			foreach (var st in stocks)
 			{
 				labelX2.Text = "Update data for " + st.CompanyName;
 				this.Update();
@@ -103,11 +103,11 @@ namespace TALVERA
 			s.GetCompanies(Sector.Technology);
 			circularProgress1.Value = 9; 
 			cs = new StocksDB();
-			db = cs.Stocks.ToList();
+			stocks = cs.Stocks.ToList();
 			labelX2.Text = "Start Update prices for sector Technology";
 			this.Update();
 			circularProgress1.Value = 10; 
-			foreach (var st in db)
+			foreach (var st in stocks)
 			{
 				labelX2.Text = "Update data for " + st.CompanyName;
 				this.Update();
@@ -121,10 +121,10 @@ namespace TALVERA
 			s.GetCompanies(Sector.Healthcare);
 			circularProgress1.Value = 12; 
 			cs = new StocksDB();
-			db = cs.Stocks.ToList();
+			stocks = cs.Stocks.ToList();
 			labelX2.Text = "Start Update prices for sector Health Care";
 			this.Update();
-			foreach (var st in db)
+			foreach (var st in stocks)
 			{
 				labelX2.Text = "Update data for " + st.CompanyName;
 				this.Update();
@@ -138,10 +138,10 @@ namespace TALVERA
 			s.GetCompanies(Sector.Services);
 			circularProgress1.Value = 14; 
 			cs = new StocksDB();
-			db = cs.Stocks.ToList();
+			stocks = cs.Stocks.ToList();
 			labelX2.Text = "Start Update prices for sector Services";
 			this.Update();
-			foreach (var st in db)
+			foreach (var st in stocks)
 			{
 				labelX2.Text = "Update data for " + st.CompanyName;
 				this.Update();
@@ -155,10 +155,10 @@ namespace TALVERA
 			s.GetCompanies(Sector.Utilities);
 			circularProgress1.Value = 16; 
 			cs = new StocksDB();
-			db = cs.Stocks.ToList();
+			stocks = cs.Stocks.ToList();
 			labelX2.Text = "Start Update prices for sector Utilities";
 			this.Update();
-			foreach (var st in db)
+			foreach (var st in stocks)
 			{
 				labelX2.Text = "Update data for " + st.CompanyName;
 				this.Update();
@@ -172,11 +172,11 @@ namespace TALVERA
 			s.GetCompanies(Sector.Industrial_Goods);
 			circularProgress1.Value = 18; 
 			cs = new StocksDB();
-			db = cs.Stocks.ToList();
+			stocks = cs.Stocks.ToList();
 			labelX2.Text = "Start Update prices for sector Industrial_Goods";
 			this.Update();
 
-			foreach (var st in db)
+			foreach (var st in stocks)
 			{
 				labelX2.Text = "Update data for " + st.CompanyName;
 				this.Update();
@@ -190,11 +190,11 @@ namespace TALVERA
 			s.GetCompanies(Sector.Conglomerates);
 			circularProgress1.Value = 20; 
 			cs = new StocksDB();
-			db = cs.Stocks.ToList();
+			stocks = cs.Stocks.ToList();
 			labelX2.Text = "Start Update prices for sector Conglomerates";
 			this.Update();
 
-			foreach (var st in db)
+			foreach (var st in stocks)
 			{
 				labelX2.Text = "Update data for " + st.CompanyName;
 				this.Update();

@@ -23,11 +23,11 @@ namespace TALVERA
         /// </summary>
         public void FillData()
         {
-            var v = from f in this.dbclient.Favs
+            var favourites = from f in this.dbclient.Favs
                     join s in this.dbclient.Stocks on f.CompanyId equals s.CompanyID
                     join d in this.dbclient.StockDetails on f.CompanyId equals d.CompanyID
                     select new { f.Id, f.CompanyId, Name = s.CompanyName, LastPrice = d.LastTradePrice };
-            this.superGridControl1.PrimaryGrid.DataSource = v.ToList();
+            this.superGridControl1.PrimaryGrid.DataSource = favourites.ToList();
         }
 
         private void buttonX1_Click(object sender, EventArgs e)

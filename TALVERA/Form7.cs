@@ -19,7 +19,7 @@ namespace TALVERA
         public Form3 form3;
         private void Form7_Load(object sender, EventArgs e)
         {
-            List<Stocks> stocks = dbclient.Stocks.Select(c => c).ToList();
+            List<Stocks> stocks = dbclient.Stocks.ToList();
             comboBoxEx1.DataSource = stocks;
             comboBoxEx1.DisplayMember = "CompanyName";
             // SelectedValue returns CompanyId, which becomes the key stored in the new favourite.
