@@ -24,9 +24,9 @@ namespace TALVERA
         public void FillData()
         {
             var favourites = from f in this.dbclient.Favs
-                    join s in this.dbclient.Stocks on f.CompanyId equals s.CompanyID
-                    join d in this.dbclient.StockDetails on f.CompanyId equals d.CompanyID
-                    select new { f.Id, f.CompanyId, Name = s.CompanyName, LastPrice = d.LastTradePrice };
+                             join s in this.dbclient.Stocks on f.CompanyId equals s.CompanyID
+                             join d in this.dbclient.StockDetails on f.CompanyId equals d.CompanyID
+                             select new { f.Id, f.CompanyId, Name = s.CompanyName, LastPrice = d.LastTradePrice };
             this.superGridControl1.PrimaryGrid.DataSource = favourites.ToList();
         }
 

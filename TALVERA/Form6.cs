@@ -58,8 +58,8 @@ namespace TALVERA
                          select new { PlanId = c.Id, c.CompanyId, c.PurchasePrice, c.Quantity, c.SellPrice, Profit = c.Quantity * c.SellPrice - c.Quantity * c.PurchasePrice };
             // Adds the company name. Plans whose company has no Stocks row are left out.
             var plans = from a in source
-                    join o in this.dbclient.Stocks on a.CompanyId equals o.CompanyID
-                    select new { a.PlanId, a.CompanyId, Name = o.CompanyName, a.PurchasePrice, a.Quantity, a.SellPrice, a.Profit };
+                        join o in this.dbclient.Stocks on a.CompanyId equals o.CompanyID
+                        select new { a.PlanId, a.CompanyId, Name = o.CompanyName, a.PurchasePrice, a.Quantity, a.SellPrice, a.Profit };
             // ToList runs the query here, so the grid holds a snapshot until the next refresh.
             this.superGridControl1.PrimaryGrid.DataSource = plans.ToList();
         }
